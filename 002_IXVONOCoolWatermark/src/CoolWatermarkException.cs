@@ -1,0 +1,22 @@
+using System;
+
+namespace IXVONO.CoolWatermark
+{
+	/// <summary>
+	/// Summry description for CoolWatermakException.
+	/// </summary>
+	[Serializable()]
+	public class CoolWatermarkException:Exception
+	{
+		/// <summary>
+		/// Standard exception constructors so that callers can wrap inner errors.
+		/// </summary>
+		public CoolWatermarkException() : base() 
+		{}
+
+		public CoolWatermarkException(string message) : base(message)
+		{}
+
+		public CoolWatermarkException(string message,Exception innerException) : base(message,innerException) {}
+	}
+}

@@ -1,0 +1,362 @@
+using System;
+using System.Drawing;
+using System.Drawing.Drawing2D;
+
+namespace IXVONO.CoolWatermark
+{
+	/// <summary>
+	/// Summary description for Transformer.
+	/// </summary>
+	internal class Transformer
+	{
+		#region declare variable
+
+		/// <summary>
+		/// Shared static state; every caller sees the same value.
+		/// </summary>
+		internal static float iAscent;
+
+		#endregion
+
+		#region declare method
+
+		private Transformer()
+		{
+		}
+
+		/// <summary>
+		/// Rotates by angle degrees about the top-left corner of the path bounds; an angle of 0
+		/// skips the work.
+		/// </summary>
+		public static void CheckAngle(float angle,ref GraphicsPath path)
+		{
+			if(angle!=0)
+			{
+				Matrix m=new Matrix();
+				m.RotateAt(angle,new PointF(path.GetBounds().X,path.GetBounds().Y));	
+				path.Transform(m);
+				m.Dispose();
+			}
+		}
+
+		/// <summary>
+		/// Reshapes the path in place by ShapeStyle, places it at ptf, then rotates it by angle.
+		/// Degree is read as a percentage for most styles and as a raw offset for the rip, dither
+		/// and rainbow styles.
+		/// </summary>
+		public static void TransformPath(Shape shape,float angle,ref GraphicsPath path,PointF ptf)
+		{	
+
+			PointF[] points=path.PathPoints;
+			RectangleF bounds=path.GetBounds();
+			float width=bounds.Width;
+			float height=bounds.Height;
+
+			#region  Style Judge
+
+			switch(shape.ShapeStyle)
+			{
+				case ShapeStyle.ArchLower:
+					// Centres the path horizontally and moves its vertical centre to half the
+					// height down, so every Y is positive and the arch bends the text in one
+					// direction.
+					path.Transform(new Matrix(1,0,0,1,-(bounds.Left+bounds.Right)/2,-(bounds.Top+bounds.Bottom)/2+bounds.Height/2));
+					bounds=path.GetBounds();
+					points=path.PathPoints;
+					float temp1=shape.Degree/100;
+					for(int i=0;i<points.Length;i++)
+					{
+						// Each Y is scaled by Degree/100 times the share of width left at that X:
+						// with width 200 and Degree 200, a point at X=0 doubles and one at X=100
+						// gets half its Y.
+						points[i].Y*=(float)(temp1*(bounds.Width-System.Math.Abs(points[i].X))/bounds.Width);
+					}
+					// PathPoints returns a copy, so a new path is built from the edited points
+					// with the original point types.
+					path=new GraphicsPath(points,path.PathTypes);
+					bounds=path.GetBounds();
+					// Moves the centred result back so its left edge sits at ptf.X.
+					path.Transform(new Matrix(1,0,0,1,bounds.Width/2+ptf.X,ptf.Y));
+					break;
+
+				case ShapeStyle.ArchUpper:
+					// Same as ArchLower, but shifted up by half the height so the Y values are
+					// negative and the arch bends the other way.
+					path.Transform(new Matrix(1,0,0,1,-(bounds.Left+bounds.Right)/2,-(bounds.Top+bounds.Bottom)/2-bounds.Height/2));
+					bounds=path.GetBounds();
+					points=path.PathPoints;
+					float temp2=shape.Degree/100;
+					for(int i=0;i<points.Length;i++)
+					{
+						points[i].Y*=(float)(temp2*(bounds.Width-System.Math.Abs(points[i].X))/bounds.Width);
+					}
+					path=new GraphicsPath(points,path.PathTypes);
+					bounds=path.GetBounds();
+					path.Transform(new Matrix(1,0,0,1,bounds.Width/2+ptf.X,bounds.Height+ptf.Y));
+					break;
+
+				case ShapeStyle.Bulge:
+					path.Transform(new Matrix(1,0,0,1,-(bounds.Left+bounds.Right)/2,-(bounds.Top+bounds.Bottom)/2));
+					bounds=path.GetBounds();
+					points=path.PathPoints;
+					float temp3=shape.Degree/100;
+					for(int i=0;i<points.Length;i++)
+					{
+						points[i].Y*=(float)(temp3*(bounds.Width-System.Math.Abs(points[i].X))/bounds.Width);
+					}
+					path=new GraphicsPath(points,path.PathTypes);
+					bounds=path.GetBounds();
+					path.Transform(new Matrix(1,0,0,1,bounds.Width/2+ptf.X,bounds.Height/2+ptf.Y));
+					break;
+				
+				case ShapeStyle.Squeeze:
+					path.Transform(new Matrix(1,0,0,1,-(bounds.Left+bounds.Right)/2,-(bounds.Top+bounds.Bottom)/2));
+					bounds=path.GetBounds();
+					points=path.PathPoints;
+					float temp4=shape.Degree/100;
+					for(int i=0;i<points.Length;i++)
+					{
+						// Divides instead of multiplying, so at the far edge, where the factor is
+						// zero, Y becomes infinite or NaN.
+						points[i].Y/=(float)(temp4*(bounds.Width-System.Math.Abs(points[i].X))/bounds.Width);
+					}
+					path=new GraphicsPath(points,path.PathTypes);
+					bounds=path.GetBounds();
+					path.Transform(new Matrix(1,0,0,1,bounds.Width/2+ptf.X,bounds.Height/2+ptf.Y));
+					break;
+				
+				case ShapeStyle.RipBottom:
+					path.Transform(new Matrix(1,0,0,1,-(bounds.Left+bounds.Right)/2,-(bounds.Top+bounds.Bottom)/2));
+					bounds=path.GetBounds();
+					points=path.PathPoints;
+					// A new Random is seeded from the clock on every call, so the ripple differs
+					// each time; calls very close together may repeat it.
+					Random rnd=new Random();
+					float absBottom=bounds.Bottom/2;
+					for(int i=0;i<points.Length;i++)
+					{
+						if(points[i].Y>absBottom)
+						{
+							// Next((int)Degree) throws if Degree is negative and returns 0 for
+							// Degree below 1, so Degree 0 gives no ripple.
+							points[i].Y+=rnd.Next((int)(shape.Degree));
+						}
+					}
+					path=new GraphicsPath(points,path.PathTypes);
+					bounds=path.GetBounds();
+					path.Transform(new Matrix(1,0,0,1,bounds.Width/2+ptf.X,bounds.Height/2+ptf.Y));
+					break;
+
+				case ShapeStyle.RipTop:
+					path.Transform(new Matrix(1,0,0,1,-(bounds.Left+bounds.Right)/2,-(bounds.Top+bounds.Bottom)/2));
+					bounds=path.GetBounds();
+					points=path.PathPoints;
+					Random rnd2=new Random();
+					float absTop=bounds.Bottom/2;
+					for(int i=0;i<points.Length;i++)
+					{
+						if(points[i].Y<absTop)
+						{
+							points[i].Y-=rnd2.Next((int)(shape.Degree));
+						}
+					}
+					path=new GraphicsPath(points,path.PathTypes);
+					bounds=path.GetBounds();
+					path.Transform(new Matrix(1,0,0,1,bounds.Width/2+ptf.X,bounds.Height/2+ptf.Y));
+					break;
+
+				case ShapeStyle.Dither:
+					path.Transform(new Matrix(1,0,0,1,-(bounds.Left+bounds.Right)/2,-(bounds.Top+bounds.Bottom)/2));
+					bounds=path.GetBounds();
+					points=path.PathPoints;
+					Random rnd1=new Random();
+					float temp7=shape.Degree/2;
+					int layer;
+					float motion;
+					for(int i=0;i<points.Length;i++)
+					{
+						layer=rnd1.Next(10);
+						// Each point moves Degree/2 along either X or Y, in either direction,
+						// chosen at random.
+						motion=rnd1.Next(10)%2==1?1.0f:-1.0f; 
+						if((layer%2)==1)
+						{
+								points[i].X+=motion*temp7;
+						}
+						else
+						{
+								points[i].Y+=motion*temp7;
+						}
+					}
+					path=new GraphicsPath(points,path.PathTypes);
+					bounds=path.GetBounds();
+					path.Transform(new Matrix(1,0,0,1,bounds.Width/2+ptf.X,bounds.Height/2+ptf.Y));
+					break;
+		
+				case ShapeStyle.RainbowUpper:
+					path.Transform(new Matrix(1,0,0,1,-(bounds.Left+bounds.Right)/2,-(bounds.Top+bounds.Bottom)/2));
+					bounds=path.GetBounds();
+					points=path.PathPoints;
+					float dlt1=bounds.Width/2,hlt3=bounds.Height/2;
+					float kk4;
+					for(int i=0;i<points.Length;i++)
+					{
+						kk4=0;
+						if(points[i].X<0)
+						{
+							float kk5=System.Math.Abs(bounds.Left)-System.Math.Abs(points[i].X);
+							// The lift grows linearly from 0 at the edges to Degree at the centre:
+							// with a half-width of 50 and Degree 20, a point at X=-25 rises 10.
+							kk4=shape.Degree*(kk5/dlt1);
+						}
+						else
+						{
+							float kk5=System.Math.Abs(points[i].X-bounds.Right);
+							kk4=shape.Degree*(kk5/dlt1);
+						}
+						points[i].Y-=kk4;
+					}
+					path=new GraphicsPath(points,path.PathTypes);
+					bounds=path.GetBounds();
+					path.Transform(new Matrix(1,0,0,1,bounds.Width/2+ptf.X,bounds.Height/2+ptf.Y));
+					break;
+		
+				case ShapeStyle.RainbowLower:
+					path.Transform(new Matrix(1,0,0,1,-(bounds.Left+bounds.Right)/2,-(bounds.Top+bounds.Bottom)/2));
+					bounds=path.GetBounds();
+					points=path.PathPoints;
+					float dlt2=bounds.Width/2,hlt4=bounds.Height/2;
+					float kk3;
+					for(int i=0;i<points.Length;i++)
+					{
+						kk3=0;
+						if(points[i].X<0)
+						{
+							float kk2=System.Math.Abs(bounds.Left)-System.Math.Abs(points[i].X);
+							kk3=shape.Degree*(kk2/dlt2);
+						}
+						else
+						{
+							float kk1=System.Math.Abs(points[i].X-bounds.Right);
+							kk3=shape.Degree*(kk1/dlt2);
+						}
+						points[i].Y+=kk3;
+					}
+					path=new GraphicsPath(points,path.PathTypes);
+					bounds=path.GetBounds();
+					path.Transform(new Matrix(1,0,0,1,bounds.Width/2+ptf.X,bounds.Height/2+ptf.Y));
+					break;
+		
+				case ShapeStyle.ZoomIn:
+					// Degree at 1 or below leaves the path unchanged; the bottom-left corner is
+					// moved to height times Degree/100 below ptf.
+					if(shape.Degree > 1)
+					{
+						PointF[] dest=new PointF[4]{new PointF(ptf.X,ptf.Y),new PointF(ptf.X+width,ptf.Y),new PointF(ptf.X,ptf.Y+height*shape.Degree/100),new PointF(ptf.X+width,ptf.Y+height)};
+						path.Warp(dest,bounds,new Matrix(),WarpMode.Perspective);
+					}
+					break;
+
+				case ShapeStyle.ZoomOut:
+					if(shape.Degree > 1)
+					{
+						PointF[] dest=new PointF[4]{new PointF(ptf.X,ptf.Y),new PointF(ptf.X+width,ptf.Y),new PointF(ptf.X,height+ptf.Y),new PointF(ptf.X+width,ptf.Y+height*shape.Degree/100)};
+						path.Warp(dest,bounds,new Matrix(),WarpMode.Perspective);
+					}
+					break;
+		
+				case ShapeStyle.ZoomLower:
+					if(shape.Degree> 1)
+					{
+						PointF[] dest=new PointF[4]{new PointF(ptf.X,ptf.Y),new PointF(ptf.X+width,ptf.Y),new PointF(ptf.X+width*shape.Degree/100,height+ptf.Y),new PointF(ptf.X+width-width*shape.Degree/100,ptf.Y+height)};
+						path.Warp(dest,bounds,new Matrix(),WarpMode.Perspective);
+					}
+					break;
+		
+				case ShapeStyle.ZoomUpper:
+					if(shape.Degree> 1)
+					{
+						PointF[] dest=new PointF[4]{new PointF(ptf.X,ptf.Y),new PointF(ptf.X+width,ptf.Y),new PointF(ptf.X-width*shape.Degree/100,height+ptf.Y),new PointF(ptf.X+width+width*shape.Degree/100,ptf.Y+height)};
+						path.Warp(dest,bounds,new Matrix(),WarpMode.Perspective);
+					}
+					break;
+		
+				// Dest holds offsets added to the corners of the bounding box, not absolute
+				// corners; order is top-left, top-right, bottom-left, bottom-right.
+				case ShapeStyle.Customize:
+					if(shape.Dest.Length == 4)
+					{
+						PointF[] temp=new PointF[4];
+						temp[0]=new PointF(ptf.X,ptf.Y);
+						temp[1]=new PointF(ptf.X+width,ptf.Y);
+						temp[2]=new PointF(ptf.X,ptf.Y+height);
+						temp[3]=new PointF(ptf.X+width,ptf.Y+height);
+
+						for(int i=0;i<temp.Length;i++)
+						{
+							temp[i].X+=(shape.Dest[i]).X;
+							temp[i].Y+=(shape.Dest[i]).Y;
+						}
+
+						path.Warp(temp,bounds,new Matrix(),WarpMode.Perspective);
+					}
+					break;
+		
+				case ShapeStyle.ShearHorizontal:
+					RectangleF temp10=path.GetBounds();
+					float lft=temp10.Left;
+					Matrix m1=new Matrix(); 
+					m1.Shear(shape.Degree/100,0);
+					path.Transform(m1);
+					m1.Dispose();
+					RectangleF temp11=path.GetBounds();
+					float rlft=temp11.Left;
+					// Shearing moves the left edge, so this shift puts it back where it was before
+					// the shear.
+					path.Transform(new Matrix(1,0,0,1,lft-rlft,0));
+					break;
+		
+				case ShapeStyle.ShearVertical:
+					RectangleF temp13=path.GetBounds();
+					float tp=temp13.Top;
+					Matrix m2=new Matrix(); 
+					m2.Shear(0,shape.Degree/100);
+					path.Transform(m2);
+					m2.Dispose();
+					float rtop=path.GetBounds().Top;
+					path.Transform(new Matrix(1,0,0,1,0,tp-rtop));
+					break;
+
+				case ShapeStyle.SwellHorizontal:
+					// Degree/100 is the width factor, so 50 halves the width; the left edge is
+					// then restored.
+					if(shape.Degree>0)
+					{
+						path.Transform(new Matrix(shape.Degree/100,0,0,1,0,0));
+						float left=bounds.X;
+						bounds=path.GetBounds();
+						path.Transform(new Matrix(1,0,0,1,left-bounds.X,0));
+					}
+					break;
+				
+				case ShapeStyle.SwellVertical:
+					if(shape.Degree>0)
+					{
+						path.Transform(new Matrix(1,0,0,shape.Degree/100,0,0));
+						float top=bounds.Y;
+						bounds=path.GetBounds();
+						path.Transform(new Matrix(1,0,0,1,0,top-bounds.Y));
+					}
+					break;
+
+				default:	
+					break;
+			}
+			#endregion
+
+			// Rotation is applied last, about the top-left of the transformed bounds.
+			CheckAngle(angle, ref path);
+		}
+		#endregion
+	}
+}
