@@ -27,47 +27,6 @@ namespace IXVONO.CoolWatermark
 	}
 
 	/// <summary>
-	/// The style of brush of graphics
-	/// </summary>
-	public enum BrushStyle
-	{
-		/// <summary>
-		/// Draw the graphic with the default color brush.The brush is the first color of Writer class.
-		/// </summary>
-		Default,
-			
-		/// <summary>
-		/// The color of the graphic fade from the first color of Writer class to second color.
-		/// </summary>
-		LinearGradientLeft,
-			
-		/// <summary>
-		/// The color of the graphic fade from the second color of Writer class to first color.
-		/// </summary>
-		LinearGradientRight,
-			
-		/// <summary>
-		/// /// The color of the graphic fade down from the first color of Writer class to second color.
-		/// </summary>
-		LinearGradientDown,
-			
-		/// <summary>
-		/// The color of the graphic fade down from the second color of Writer class to first color.
-		/// </summary>
-		LinearGradientUp,
-			
-		/// <summary>
-		/// Draw the graphic with the random colors brush.
-		/// </summary>
-		RandomColors,
-			
-		/// <summary>
-		/// Draw the graphic with the color brush what you set for Writer.Brush property.
-		/// </summary>
-		Customize
-	}
-
-	/// <summary>
 	/// The text point position style
 	/// </summary>
 	public enum PositionStyle
@@ -260,6 +219,7 @@ namespace IXVONO.CoolWatermark
 			// A fresh copy is taken each time, so later writes never touch _oldImage and Reset can
 			// be called repeatedly.
 			oldImage = (Image)_oldImage.Clone();
+			CopyImage();
 			oldGx = Graphics.FromImage(oldImage);
 		}
 		/// <summary>
@@ -340,7 +300,7 @@ namespace IXVONO.CoolWatermark
 			{
 				oldImage = (Image)image.Clone();
 				// The reset copy is taken before InitBitmap, so Reset returns to the image without
-				// the unregistered notice and without the pixel-format conversion.
+				// the unregistered notice; Reset converts its pixel format again.
 				_oldImage = (Image)oldImage.Clone();
 				InitBitmap();
 			}
@@ -408,7 +368,7 @@ namespace IXVONO.CoolWatermark
 				g.Dispose();
 
 				// oldImage is replaced by the converted copy. The untouched _oldImage still holds
-				// the image in its loaded format.
+				// the image in its loaded format, so Reset calls this again.
 				oldImage = (Image)bitmap.Clone();
 				bitmap.Dispose();
 			}
@@ -419,6 +379,13 @@ namespace IXVONO.CoolWatermark
 		/// </summary>
 		private void InitBitmap()
 		{
+			// libgdiplus reports 0 dpi for some images where GDI+ gives 96, and SetResolution
+			// refuses 0, so both copies get 96.
+			if (oldImage.HorizontalResolution==0 || oldImage.VerticalResolution==0)
+			{
+				((Bitmap)oldImage).SetResolution(96, 96);
+				((Bitmap)_oldImage).SetResolution(96, 96);
+			}
 			CopyImage();
 			oldGx = Graphics.FromImage(oldImage);
 			//每次註冊程式時,它的浮水印會有版權文字,為了不讓此版權混入到你的專案裡
@@ -1133,8 +1100,10 @@ namespace IXVONO.CoolWatermark
 					if (HasShadow)
 					{
 						HaloOrTitleShadowRegion = new Region(new Rectangle(0, 0, 0, 0));
-						// r is taken from an empty path here. The height is doubled because the
-						// reflection below the text is as tall as the text itself.
+						// The shadow and its reflection are drawn first. The height is doubled
+						// because the reflection below the text is as tall as the text itself.
+						WriteShadow(text, pShadow, true, ref gx, ref path);
+						gx.ResetTransform();
 						r = path.GetBounds();
 						r = new RectangleF(new PointF(r.X, r.Y), new SizeF(r.Width, r.Height*2));
 						HaloOrTitleShadowRegion = new Region(r);
