@@ -206,6 +206,7 @@ namespace CoolWatermarkDemo
 			this.mnuExit.Index = 5;
 			this.mnuExit.Shortcut = System.Windows.Forms.Shortcut.CtrlX;
 			this.mnuExit.Text = "E&xit";
+			this.mnuExit.Click += new System.EventHandler(this.mnuExit_Click);
 			// 
 			// menuItem4
 			// 
@@ -640,6 +641,13 @@ namespace CoolWatermarkDemo
         }
         #endregion
 
+        #region mnuExit_Click
+        private void mnuExit_Click(object sender, System.EventArgs e)
+        {
+            this.Close();
+        }
+        #endregion
+
         #region mnuHelp_Click
         private void mnuAbout_Click(object sender, System.EventArgs e)
         {
@@ -817,6 +825,7 @@ namespace CoolWatermarkDemo
                         // Puts the snapshot back before writing, so a custom-shaped watermark
                         // replaces any earlier watermarks instead of adding to them.
                         mnuReset_Click(sender, e);
+                        writer.LoadImage(pic.Image);
                         pic.Image = writer.WriteText(watermark);
                     }
                 }
@@ -939,6 +948,7 @@ namespace CoolWatermarkDemo
                         shape.Dest = destArray;
                         writer.Shape = shape;
                         mnuReset_Click(sender, e);
+                        writer.LoadImage(pic.Image);
                         pic.Image = writer.WriteText(watermark);
                     }
                 }
