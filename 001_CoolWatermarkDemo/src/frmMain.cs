@@ -366,6 +366,8 @@ namespace CoolWatermarkDemo
 			// 
 			// pic
 			// 
+			// a border lets Mono 6.8 paint a 24-bit image (JPEG, BMP), which it skips in a borderless PictureBox
+			this.pic.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 			this.pic.Location = new System.Drawing.Point(288, 120);
 			this.pic.Name = "pic";
 			this.pic.Size = new System.Drawing.Size(192, 168);
