@@ -218,11 +218,11 @@ namespace CoolWatermarkDemo
 			// Hex digits are unpadded, so the designer's black shows as "000" and white as
 			// "FFFFFF".
 			lbeColor1.Text=btColor1.BackColor.R.ToString("X") +
-				btColor1.BackColor.B.ToString("X") +
-				btColor1.BackColor.G.ToString("X");
+				btColor1.BackColor.G.ToString("X") +
+				btColor1.BackColor.B.ToString("X");
 			lbeColor2.Text=btColor2.BackColor.R.ToString("X") +
-				btColor2.BackColor.B.ToString("X") +
-				btColor2.BackColor.G.ToString("X");
+				btColor2.BackColor.G.ToString("X") +
+				btColor2.BackColor.B.ToString("X");
 		}
 
 		private void btColor1_Click(object sender, System.EventArgs e)
@@ -232,8 +232,8 @@ namespace CoolWatermarkDemo
 			{
 				btColor1.BackColor=dlgColor.Color;
 				lbeColor1.Text=btColor1.BackColor.R.ToString("X") +
-					btColor1.BackColor.B.ToString("X") +
-					btColor1.BackColor.G.ToString("X");
+					btColor1.BackColor.G.ToString("X") +
+					btColor1.BackColor.B.ToString("X");
 			}
 		}
 
@@ -243,8 +243,8 @@ namespace CoolWatermarkDemo
 			{
 				btColor2.BackColor=dlgColor.Color;
 				lbeColor2.Text=btColor2.BackColor.R.ToString("X") +
-					btColor2.BackColor.B.ToString("X") +
-					btColor2.BackColor.G.ToString("X");
+					btColor2.BackColor.G.ToString("X") +
+					btColor2.BackColor.B.ToString("X");
 			}
 		}
 	}

@@ -529,8 +529,8 @@ namespace CoolWatermarkDemo
 				btColor.BackColor=dlgColor.Color;
 				// Lowercase hex here, so silver (192 in each component) reads "c0c0c0".
 				lbeColor.Text=btColor.BackColor.R.ToString("x") +
-					btColor.BackColor.B.ToString("x") +
-					btColor.BackColor.G.ToString("x");
+					btColor.BackColor.G.ToString("x") +
+					btColor.BackColor.B.ToString("x");
 			}
 		}
 
@@ -554,14 +554,14 @@ namespace CoolWatermarkDemo
 			// Components are written in hex without padding, so a value under 16 gives one digit:
 			// black shows as "000" and white as "FFFFFF".
 			lbeColor1.Text=btColor1.BackColor.R.ToString("X") +
-				btColor1.BackColor.B.ToString("X") +
-				btColor1.BackColor.G.ToString("X");
+				btColor1.BackColor.G.ToString("X") +
+				btColor1.BackColor.B.ToString("X");
 			lbeColor2.Text=btColor2.BackColor.R.ToString("X") +
-				btColor2.BackColor.B.ToString("X") +
-				btColor2.BackColor.G.ToString("X");
+				btColor2.BackColor.G.ToString("X") +
+				btColor2.BackColor.B.ToString("X");
 			lbeColor.Text=btColor.BackColor.R.ToString("X") +
-				btColor.BackColor.B.ToString("X") +
-				btColor.BackColor.G.ToString("X");
+				btColor.BackColor.G.ToString("X") +
+				btColor.BackColor.B.ToString("X");
 
 			//Initialize ShapeStyle
 			foreach(string s in System.Enum.GetNames(typeof(ShapeStyle)))
@@ -579,8 +579,8 @@ namespace CoolWatermarkDemo
 			{
 				btColor1.BackColor=dlgColor.Color;
 				lbeColor1.Text=btColor1.BackColor.R.ToString("X") +
-					btColor1.BackColor.B.ToString("X") +
-					btColor1.BackColor.G.ToString("X");
+					btColor1.BackColor.G.ToString("X") +
+					btColor1.BackColor.B.ToString("X");
 			}
 		}
 
@@ -590,8 +590,8 @@ namespace CoolWatermarkDemo
 			{
 				btColor2.BackColor=dlgColor.Color;
 				lbeColor2.Text=btColor2.BackColor.R.ToString("X") +
-					btColor2.BackColor.B.ToString("X") +
-					btColor2.BackColor.G.ToString("X");
+					btColor2.BackColor.G.ToString("X") +
+					btColor2.BackColor.B.ToString("X");
 			}
 		}
 

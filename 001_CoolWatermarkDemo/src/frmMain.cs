@@ -573,14 +573,16 @@ namespace CoolWatermarkDemo
 			dlgFile.DefaultExt = "*.JPEG;*.JPG;*.BMP;*.GIF;*.TIF;*.TIFF;*.png";
             if(dlgFile.ShowDialog() == DialogResult.OK && dlgFile.FileName != "")
             {
+                // Image.FromFile keeps the file open while the image lives, so the opened file
+                // stays locked until pic.Image is replaced and disposed. It is loaded before the
+                // shown image is disposed, so a file that is no image leaves the picture as it was.
+                Image image = Image.FromFile(dlgFile.FileName);
                 if( pic.Image != null )
                 {
                     pic.Image.Dispose();
                 }
                 FileName = dlgFile.FileName;
-                // Image.FromFile keeps the file open while the image lives, so the opened file
-                // stays locked until pic.Image is replaced and disposed.
-                pic.Image = Image.FromFile(FileName);
+                pic.Image = image;
                 // Each open takes a fresh Reset snapshot, so Reset returns to the file as opened,
                 // not to the previous picture.
                 oldImage = (System.Drawing.Image) pic.Image.Clone();
@@ -631,7 +633,7 @@ namespace CoolWatermarkDemo
         private void mnuSave_Click(object sender, System.EventArgs e)
         {
             // Filter, extension and default name are set again on each save because the TIFF save
-            // shares this dialog and leaves its settings as they are.
+            // shares this dialog and sets its own.
             dlgSave.Filter = "JPEG files (*.jpg)|*.jpg;*.jpeg;*.JPG";
             dlgSave.DefaultExt = "*.jpg";
             dlgSave.FileName = "watermark.jpg";
@@ -1021,6 +1023,7 @@ namespace CoolWatermarkDemo
                 pic.Image = writer.WriteText(watermark);
                 refresh();
                 writer.Dispose();
+                pen.Dispose();
             }
         }
         #endregion
@@ -1142,6 +1145,8 @@ namespace CoolWatermarkDemo
                 pic.Image = writer.WriteText(watermark);
                 refresh();
                 writer.Dispose();
+                pen.Dispose();
+                brush.Dispose();
             }
         }
         #endregion
@@ -1212,8 +1217,11 @@ namespace CoolWatermarkDemo
         #region mnuSaveToTif_Click
         private void mnuSaveToTif_Click(object sender, System.EventArgs e)
         {
-            // Uses the dialog with whatever filter and name it last had; the file is written as
-            // TIFF no matter which extension is chosen.
+            // Sets its own filter, extension and default name on the shared dialog; the file is
+            // written as TIFF no matter which extension is chosen.
+            dlgSave.Filter = "TIFF files (*.tif)|*.tif;*.tiff;*.TIF";
+            dlgSave.DefaultExt = "*.tif";
+            dlgSave.FileName = "watermark.tif";
             if( dlgSave.ShowDialog() == DialogResult.OK )
             {
                 pic.Image.Save(dlgSave.FileName, System.Drawing.Imaging.ImageFormat.Tiff );
