@@ -58,11 +58,16 @@ namespace IXVONO.CoolWatermark
 
 			StreamWriter Errfile = new StreamWriter (fs);
 
-			Errfile.WriteLine (Msg);
-			Errfile.Flush();
-			fs.Close();
-
-			Errfile.Dispose();
+			// Disposing the writer flushes it and closes fs, even when writing fails.
+			try
+			{
+				Errfile.WriteLine (Msg);
+				Errfile.Flush();
+			}
+			finally
+			{
+				Errfile.Dispose();
+			}
 		}
 
 

@@ -46,7 +46,8 @@ namespace IXVONO.CoolWatermark
 		/// </summary>
 		public static void TransformPath(Shape shape,float angle,ref GraphicsPath path,PointF ptf)
 		{	
-
+			// The styles that rebuild the path from its points leave the original unused.
+			GraphicsPath original=path;
 			PointF[] points=path.PathPoints;
 			RectangleF bounds=path.GetBounds();
 			float width=bounds.Width;
@@ -152,7 +153,7 @@ namespace IXVONO.CoolWatermark
 					bounds=path.GetBounds();
 					points=path.PathPoints;
 					Random rnd2=new Random();
-					float absTop=bounds.Bottom/2;
+					float absTop=bounds.Top/2;
 					for(int i=0;i<points.Length;i++)
 					{
 						if(points[i].Y<absTop)
@@ -356,6 +357,7 @@ namespace IXVONO.CoolWatermark
 
 			// Rotation is applied last, about the top-left of the transformed bounds.
 			CheckAngle(angle, ref path);
+			if(path!=original) original.Dispose();
 		}
 		#endregion
 	}

@@ -217,7 +217,9 @@ namespace IXVONO.CoolWatermark
 		public void Reset()
 		{
 			// A fresh copy is taken each time, so later writes never touch _oldImage and Reset can
-			// be called repeatedly.
+			// be called repeatedly. The copy it replaces is released with its Graphics.
+			oldGx.Dispose();
+			oldImage.Dispose();
 			oldImage = (Image)_oldImage.Clone();
 			CopyImage();
 			oldGx = Graphics.FromImage(oldImage);
@@ -368,7 +370,9 @@ namespace IXVONO.CoolWatermark
 				g.Dispose();
 
 				// oldImage is replaced by the converted copy. The untouched _oldImage still holds
-				// the image in its loaded format, so Reset calls this again.
+				// the image in its loaded format, so Reset calls this again. The indexed image is
+				// released, which also frees a file it was loaded from.
+				oldImage.Dispose();
 				oldImage = (Image)bitmap.Clone();
 				bitmap.Dispose();
 			}
@@ -644,7 +648,7 @@ namespace IXVONO.CoolWatermark
 		{
 			this.CalPosFromBitmap(bitmap);
 			//旋轉
-			if (this.Angle>0)
+			if (this.Angle!=0)
 			{
 				Matrix mx = new Matrix();
 				mx.RotateAt(this.Angle, new PointF(FixedPosition.X+bitmap.Width/2, FixedPosition.Y));
@@ -694,6 +698,8 @@ namespace IXVONO.CoolWatermark
 					imgAttrib
 					);
 			}
+			// The rotation is for this picture only, so later watermarks are drawn unrotated.
+			this.oldGx.ResetTransform();
 			this.setBoundedSize(bitmap);
 			this.setBoundedArea(this.FixedPosition.X, this.FixedPosition.Y, bitmap);
 			imgAttrib.Dispose();
@@ -739,7 +745,7 @@ namespace IXVONO.CoolWatermark
 					checkColors(2);
 					StringSize = GetTextSize(text);
 					RectangleF RectTemp2 = new RectangleF(ptf,StringSize);
-					LinearGradientBrush mybrush2 = new LinearGradientBrush(RectTemp2, Colors[1], Colors[0],
+					LinearGradientBrush mybrush2 = new LinearGradientBrush(RectTemp2, Colors[0], Colors[1],
 						System.Drawing.Drawing2D.LinearGradientMode.Vertical);
 					mybrush2.WrapMode = System.Drawing.Drawing2D.WrapMode.TileFlipXY;
 					this.Brush = mybrush2;
@@ -749,7 +755,7 @@ namespace IXVONO.CoolWatermark
 					checkColors(2);
 					StringSize = GetTextSize(text);
 					RectangleF RectTemp3 = new RectangleF(ptf,StringSize);
-					LinearGradientBrush mybrush3 = new LinearGradientBrush(RectTemp3, Colors[0], Colors[1],
+					LinearGradientBrush mybrush3 = new LinearGradientBrush(RectTemp3, Colors[1], Colors[0],
 						System.Drawing.Drawing2D.LinearGradientMode.Vertical);
 					mybrush3.WrapMode = System.Drawing.Drawing2D.WrapMode.TileFlipXY;
 					this.Brush = mybrush3;
@@ -1245,7 +1251,8 @@ namespace IXVONO.CoolWatermark
 				ShadowRegion.Dispose();
 			if (HaloOrTitleShadowRegion!=null)
 				HaloOrTitleShadowRegion.Dispose();
-			// A new Graphics is opened on oldImage after each text write.
+			// The Graphics is released and a new one opened on oldImage after each text write.
+			oldGx.Dispose();
 			oldGx = Graphics.FromImage(oldImage);
 			return ((Image)oldImage.Clone());
 		}

@@ -177,6 +177,19 @@ namespace CoolWatermark.Tests
 			Assert.True(shaped(ShapeStyle.RipBottom).Height > plain.Height);
 			Assert.True(shaped(ShapeStyle.RipTop).Height > plain.Height);
 			Assert.NotEqual(plain, shaped(ShapeStyle.Dither));
+			// RipTop moves the top quarter alone: below it, each row of "HHHH" is a row of the plain
+			// text, stems or crossbars, give or take a row's shift.
+			Func<ShapeStyle, int[]> rows = style =>
+			{
+				Writer w = NewWriter();
+				w.FontSize = 80;
+				w.Shape = new Shape(style);
+				List<KeyValuePair<Point, Color>> changed = Write(w, "HHHH");
+				int bottom = Bounds(changed).Bottom;
+				return Enumerable.Range(1, 40).Select(i => changed.Count(p => p.Key.Y == bottom - i)).ToArray();
+			};
+			int[] plainRows = rows(ShapeStyle.Default);
+			Assert.All(rows(ShapeStyle.RipTop), n => Assert.Contains(n, plainRows));
 			Assert.True(shaped(ShapeStyle.RainbowUpper).Height > plain.Height + 10);
 			Assert.True(shaped(ShapeStyle.RainbowLower).Height > plain.Height + 10);
 			Assert.True(shaped(ShapeStyle.ShearHorizontal).Width > plain.Width + 10);
@@ -213,8 +226,8 @@ namespace CoolWatermark.Tests
 			w.BrushStyle = BrushStyle.LinearGradientDown;
 			changed = Write(w, "MMMM");
 			r = Bounds(changed);
-			Assert.True(RedMinusBlue(changed.Where(p => p.Key.Y < r.Top + r.Height / 5)) < -50);
-			Assert.True(RedMinusBlue(changed.Where(p => p.Key.Y > r.Bottom - r.Height / 5)) > 50);
+			Assert.True(RedMinusBlue(changed.Where(p => p.Key.Y < r.Top + r.Height / 5)) > 50);
+			Assert.True(RedMinusBlue(changed.Where(p => p.Key.Y > r.Bottom - r.Height / 5)) < -50);
 		}
 
 		[Fact]
@@ -268,6 +281,21 @@ namespace CoolWatermark.Tests
 			w.Angle = 90;
 			after = (Bitmap)w.WriteImage(mark);
 			Assert.True(Near(after.GetPixel(60, 70), Color.Red));
+			// The rotation ends with the picture: text written next stands where it is placed.
+			w.Angle = 0;
+			w.Position = new PointF(20, 20);
+			Assert.True(w.BoundedArea.Contains(Bounds(Write(w))));
+		}
+
+		[Fact]
+		public void LogItAppendsALineAndReturns()
+		{
+			string file = Path.Combine(Path.GetTempPath(), "cw-log.txt");
+			File.Delete(file);
+			System.Reflection.MethodInfo logIt = typeof(Writer).Assembly.GetType("IXVONO.CoolWatermark.Helper").GetMethod("LogIt");
+			logIt.Invoke(null, new object[] {"one", file});
+			logIt.Invoke(null, new object[] {"two", file});
+			Assert.Equal(new[] {"one", "two"}, File.ReadAllLines(file));
 		}
 
 		[Fact]
