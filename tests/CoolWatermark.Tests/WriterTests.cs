@@ -176,7 +176,8 @@ namespace CoolWatermark.Tests
 			Assert.True(shaped(ShapeStyle.Squeeze).Height < plain.Height);
 			Assert.True(shaped(ShapeStyle.RipBottom).Height > plain.Height);
 			Assert.True(shaped(ShapeStyle.RipTop).Height > plain.Height);
-			Assert.NotEqual(plain, shaped(ShapeStyle.Dither));
+			// A Degree of 40 moves each point 20 pixels, so the size can't come out the same by chance.
+			Assert.NotEqual(plain, SizeOf(w => w.Shape = new Shape(ShapeStyle.Dither) {Degree = 40}));
 			// RipTop moves the top quarter alone: below it, each row of "HHHH" is a row of the plain
 			// text, stems or crossbars, give or take a row's shift.
 			Func<ShapeStyle, int[]> rows = style =>
@@ -252,7 +253,9 @@ namespace CoolWatermark.Tests
 			w = NewWriter();
 			w.Colors = new Color[] {Color.Black};
 			w.Opacity = 50;
-			Assert.InRange(Write(w).Min(p => p.Value.R), 100, 160);
+			// Pixels of the trial notice, at a random place in a random colour, are left out.
+			Bitmap white = (Bitmap)w.Image;
+			Assert.InRange(Write(w).Where(p => white.GetPixel(p.Key.X, p.Key.Y).ToArgb() == Color.White.ToArgb()).Min(p => p.Value.R), 100, 160);
 		}
 
 		[Fact]
@@ -284,7 +287,8 @@ namespace CoolWatermark.Tests
 			// The rotation ends with the picture: text written next stands where it is placed.
 			w.Angle = 0;
 			w.Position = new PointF(20, 20);
-			Assert.True(w.BoundedArea.Contains(Bounds(Write(w))));
+			Rectangle written = Bounds(Write(w));
+			Assert.True(w.BoundedArea.Contains(written));
 		}
 
 		[Fact]
