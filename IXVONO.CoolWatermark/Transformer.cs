@@ -64,13 +64,13 @@ namespace IXVONO.CoolWatermark
 					path.Transform(new Matrix(1,0,0,1,-(bounds.Left+bounds.Right)/2,-(bounds.Top+bounds.Bottom)/2+bounds.Height/2));
 					bounds=path.GetBounds();
 					points=path.PathPoints;
-					float temp1=shape.Degree/100;
+					float archLowerScale=shape.Degree/100;
 					for(int i=0;i<points.Length;i++)
 					{
 						// Each Y is scaled by Degree/100 times the share of width left at that X:
 						// with width 200 and Degree 200, a point at X=0 doubles and one at X=100
 						// gets half its Y.
-						points[i].Y*=(float)(temp1*(bounds.Width-System.Math.Abs(points[i].X))/bounds.Width);
+						points[i].Y*=archLowerScale*(bounds.Width-System.Math.Abs(points[i].X))/bounds.Width;
 					}
 					// PathPoints returns a copy, so a new path is built from the edited points
 					// with the original point types.
@@ -86,10 +86,10 @@ namespace IXVONO.CoolWatermark
 					path.Transform(new Matrix(1,0,0,1,-(bounds.Left+bounds.Right)/2,-(bounds.Top+bounds.Bottom)/2-bounds.Height/2));
 					bounds=path.GetBounds();
 					points=path.PathPoints;
-					float temp2=shape.Degree/100;
+					float archUpperScale=shape.Degree/100;
 					for(int i=0;i<points.Length;i++)
 					{
-						points[i].Y*=(float)(temp2*(bounds.Width-System.Math.Abs(points[i].X))/bounds.Width);
+						points[i].Y*=archUpperScale*(bounds.Width-System.Math.Abs(points[i].X))/bounds.Width;
 					}
 					path=new GraphicsPath(points,path.PathTypes);
 					bounds=path.GetBounds();
@@ -100,10 +100,10 @@ namespace IXVONO.CoolWatermark
 					path.Transform(new Matrix(1,0,0,1,-(bounds.Left+bounds.Right)/2,-(bounds.Top+bounds.Bottom)/2));
 					bounds=path.GetBounds();
 					points=path.PathPoints;
-					float temp3=shape.Degree/100;
+					float bulgeScale=shape.Degree/100;
 					for(int i=0;i<points.Length;i++)
 					{
-						points[i].Y*=(float)(temp3*(bounds.Width-System.Math.Abs(points[i].X))/bounds.Width);
+						points[i].Y*=bulgeScale*(bounds.Width-System.Math.Abs(points[i].X))/bounds.Width;
 					}
 					path=new GraphicsPath(points,path.PathTypes);
 					bounds=path.GetBounds();
@@ -114,12 +114,12 @@ namespace IXVONO.CoolWatermark
 					path.Transform(new Matrix(1,0,0,1,-(bounds.Left+bounds.Right)/2,-(bounds.Top+bounds.Bottom)/2));
 					bounds=path.GetBounds();
 					points=path.PathPoints;
-					float temp4=shape.Degree/100;
+					float squeezeScale=shape.Degree/100;
 					for(int i=0;i<points.Length;i++)
 					{
 						// Divides instead of multiplying, so at the far edge, where the factor is
 						// zero, Y becomes infinite or NaN.
-						points[i].Y/=(float)(temp4*(bounds.Width-System.Math.Abs(points[i].X))/bounds.Width);
+						points[i].Y/=squeezeScale*(bounds.Width-System.Math.Abs(points[i].X))/bounds.Width;
 					}
 					path=new GraphicsPath(points,path.PathTypes);
 					bounds=path.GetBounds();
@@ -132,7 +132,7 @@ namespace IXVONO.CoolWatermark
 					points=path.PathPoints;
 					// A new Random is seeded from the clock on every call, so the ripple differs
 					// each time; calls very close together may repeat it.
-					Random rnd=new Random();
+					Random rndBottom=new Random();
 					float absBottom=bounds.Bottom/2;
 					for(int i=0;i<points.Length;i++)
 					{
@@ -140,7 +140,7 @@ namespace IXVONO.CoolWatermark
 						{
 							// Next((int)Degree) throws if Degree is negative and returns 0 for
 							// Degree below 1, so Degree 0 gives no ripple.
-							points[i].Y+=rnd.Next((int)(shape.Degree));
+							points[i].Y+=rndBottom.Next((int)shape.Degree);
 						}
 					}
 					path=new GraphicsPath(points,path.PathTypes);
@@ -152,13 +152,13 @@ namespace IXVONO.CoolWatermark
 					path.Transform(new Matrix(1,0,0,1,-(bounds.Left+bounds.Right)/2,-(bounds.Top+bounds.Bottom)/2));
 					bounds=path.GetBounds();
 					points=path.PathPoints;
-					Random rnd2=new Random();
+					Random rndTop=new Random();
 					float absTop=bounds.Top/2;
 					for(int i=0;i<points.Length;i++)
 					{
 						if(points[i].Y<absTop)
 						{
-							points[i].Y-=rnd2.Next((int)(shape.Degree));
+							points[i].Y-=rndTop.Next((int)shape.Degree);
 						}
 					}
 					path=new GraphicsPath(points,path.PathTypes);
@@ -170,23 +170,23 @@ namespace IXVONO.CoolWatermark
 					path.Transform(new Matrix(1,0,0,1,-(bounds.Left+bounds.Right)/2,-(bounds.Top+bounds.Bottom)/2));
 					bounds=path.GetBounds();
 					points=path.PathPoints;
-					Random rnd1=new Random();
-					float temp7=shape.Degree/2;
-					int layer;
+					Random rndDither=new Random();
+					float ditherStep=shape.Degree/2;
+					int axis;
 					float motion;
 					for(int i=0;i<points.Length;i++)
 					{
-						layer=rnd1.Next(10);
+						axis=rndDither.Next(10);
 						// Each point moves Degree/2 along either X or Y, in either direction,
 						// chosen at random.
-						motion=rnd1.Next(10)%2==1?1.0f:-1.0f; 
-						if((layer%2)==1)
+						motion=rndDither.Next(10)%2==1?1.0f:-1.0f;
+						if((axis%2)==1)
 						{
-								points[i].X+=motion*temp7;
+								points[i].X+=motion*ditherStep;
 						}
 						else
 						{
-								points[i].Y+=motion*temp7;
+								points[i].Y+=motion*ditherStep;
 						}
 					}
 					path=new GraphicsPath(points,path.PathTypes);
@@ -198,24 +198,24 @@ namespace IXVONO.CoolWatermark
 					path.Transform(new Matrix(1,0,0,1,-(bounds.Left+bounds.Right)/2,-(bounds.Top+bounds.Bottom)/2));
 					bounds=path.GetBounds();
 					points=path.PathPoints;
-					float dlt1=bounds.Width/2,hlt3=bounds.Height/2;
-					float kk4;
+					float upperHalfWidth=bounds.Width/2;
+					float rise;
 					for(int i=0;i<points.Length;i++)
 					{
-						kk4=0;
+						rise=0;
 						if(points[i].X<0)
 						{
-							float kk5=System.Math.Abs(bounds.Left)-System.Math.Abs(points[i].X);
+							float edgeDistance=System.Math.Abs(bounds.Left)-System.Math.Abs(points[i].X);
 							// The lift grows linearly from 0 at the edges to Degree at the centre:
 							// with a half-width of 50 and Degree 20, a point at X=-25 rises 10.
-							kk4=shape.Degree*(kk5/dlt1);
+							rise=shape.Degree*(edgeDistance/upperHalfWidth);
 						}
 						else
 						{
-							float kk5=System.Math.Abs(points[i].X-bounds.Right);
-							kk4=shape.Degree*(kk5/dlt1);
+							float edgeDistance=System.Math.Abs(points[i].X-bounds.Right);
+							rise=shape.Degree*(edgeDistance/upperHalfWidth);
 						}
-						points[i].Y-=kk4;
+						points[i].Y-=rise;
 					}
 					path=new GraphicsPath(points,path.PathTypes);
 					bounds=path.GetBounds();
@@ -226,22 +226,22 @@ namespace IXVONO.CoolWatermark
 					path.Transform(new Matrix(1,0,0,1,-(bounds.Left+bounds.Right)/2,-(bounds.Top+bounds.Bottom)/2));
 					bounds=path.GetBounds();
 					points=path.PathPoints;
-					float dlt2=bounds.Width/2,hlt4=bounds.Height/2;
-					float kk3;
+					float lowerHalfWidth=bounds.Width/2;
+					float drop;
 					for(int i=0;i<points.Length;i++)
 					{
-						kk3=0;
+						drop=0;
 						if(points[i].X<0)
 						{
-							float kk2=System.Math.Abs(bounds.Left)-System.Math.Abs(points[i].X);
-							kk3=shape.Degree*(kk2/dlt2);
+							float edgeDistance=System.Math.Abs(bounds.Left)-System.Math.Abs(points[i].X);
+							drop=shape.Degree*(edgeDistance/lowerHalfWidth);
 						}
 						else
 						{
-							float kk1=System.Math.Abs(points[i].X-bounds.Right);
-							kk3=shape.Degree*(kk1/dlt2);
+							float edgeDistance=System.Math.Abs(points[i].X-bounds.Right);
+							drop=shape.Degree*(edgeDistance/lowerHalfWidth);
 						}
-						points[i].Y+=kk3;
+						points[i].Y+=drop;
 					}
 					path=new GraphicsPath(points,path.PathTypes);
 					bounds=path.GetBounds();
@@ -287,45 +287,42 @@ namespace IXVONO.CoolWatermark
 				case ShapeStyle.Customize:
 					if(shape.Dest.Length == 4)
 					{
-						PointF[] temp=new PointF[4];
-						temp[0]=new PointF(ptf.X,ptf.Y);
-						temp[1]=new PointF(ptf.X+width,ptf.Y);
-						temp[2]=new PointF(ptf.X,ptf.Y+height);
-						temp[3]=new PointF(ptf.X+width,ptf.Y+height);
+						PointF[] corners=new PointF[4];
+						corners[0]=new PointF(ptf.X,ptf.Y);
+						corners[1]=new PointF(ptf.X+width,ptf.Y);
+						corners[2]=new PointF(ptf.X,ptf.Y+height);
+						corners[3]=new PointF(ptf.X+width,ptf.Y+height);
 
-						for(int i=0;i<temp.Length;i++)
+						for(int i=0;i<corners.Length;i++)
 						{
-							temp[i].X+=(shape.Dest[i]).X;
-							temp[i].Y+=(shape.Dest[i]).Y;
+							corners[i].X+=shape.Dest[i].X;
+							corners[i].Y+=shape.Dest[i].Y;
 						}
 
-						path.Warp(temp,bounds,new Matrix(),WarpMode.Perspective);
+						path.Warp(corners,bounds,new Matrix(),WarpMode.Perspective);
 					}
 					break;
 		
 				case ShapeStyle.ShearHorizontal:
-					RectangleF temp10=path.GetBounds();
-					float lft=temp10.Left;
-					Matrix m1=new Matrix(); 
-					m1.Shear(shape.Degree/100,0);
-					path.Transform(m1);
-					m1.Dispose();
-					RectangleF temp11=path.GetBounds();
-					float rlft=temp11.Left;
+					float leftBefore=path.GetBounds().Left;
+					Matrix horizontalShear=new Matrix();
+					horizontalShear.Shear(shape.Degree/100,0);
+					path.Transform(horizontalShear);
+					horizontalShear.Dispose();
+					float leftAfter=path.GetBounds().Left;
 					// Shearing moves the left edge, so this shift puts it back where it was before
 					// the shear.
-					path.Transform(new Matrix(1,0,0,1,lft-rlft,0));
+					path.Transform(new Matrix(1,0,0,1,leftBefore-leftAfter,0));
 					break;
 		
 				case ShapeStyle.ShearVertical:
-					RectangleF temp13=path.GetBounds();
-					float tp=temp13.Top;
-					Matrix m2=new Matrix(); 
-					m2.Shear(0,shape.Degree/100);
-					path.Transform(m2);
-					m2.Dispose();
-					float rtop=path.GetBounds().Top;
-					path.Transform(new Matrix(1,0,0,1,0,tp-rtop));
+					float topBefore=path.GetBounds().Top;
+					Matrix verticalShear=new Matrix();
+					verticalShear.Shear(0,shape.Degree/100);
+					path.Transform(verticalShear);
+					verticalShear.Dispose();
+					float topAfter=path.GetBounds().Top;
+					path.Transform(new Matrix(1,0,0,1,0,topBefore-topAfter));
 					break;
 
 				case ShapeStyle.SwellHorizontal:
