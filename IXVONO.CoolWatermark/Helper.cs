@@ -47,14 +47,13 @@ namespace IXVONO.CoolWatermark
 		{
 			// Adds Msg as one line, creating the file if it is missing. Nothing catches IO errors,
 			// so they reach the caller.
-			string tmpFileName = @FileName;
-			FileInfo fImageFile = new FileInfo (tmpFileName);
+			FileInfo fLogFile = new FileInfo (FileName);
 			Stream fs;
 
-			if (fImageFile.Exists)
-				fs = new FileStream (tmpFileName, FileMode.Append, FileAccess.Write);
+			if (fLogFile.Exists)
+				fs = new FileStream (FileName, FileMode.Append, FileAccess.Write);
 			else
-				fs = new FileStream (tmpFileName, FileMode.OpenOrCreate, FileAccess.Write);
+				fs = new FileStream (FileName, FileMode.OpenOrCreate, FileAccess.Write);
 
 			StreamWriter Errfile = new StreamWriter (fs);
 
