@@ -475,15 +475,15 @@ namespace IXVONO.CoolWatermark
 			// and height is the line height times the number of pieces.
 			if (Text.IndexOf("/n")<0)	//若無斷行符號
 				return (oldGx.MeasureString(Text, WatermarkFont));
-			string[] strtemp = Text.Split();
-			float height=0.0f, h=0.0f, w=0.0f;
-			for (int i=0; i<strtemp.Length; i++)
+			string[] lines = Text.Split();
+			float height=0.0f, width=0.0f, lineWidth=0.0f;
+			for (int i=0; i<lines.Length; i++)
 			{
-				w = this.oldGx.MeasureString(strtemp[i], WatermarkFont).Width;
-				h = w>h ? w : h;
+				lineWidth = this.oldGx.MeasureString(lines[i], WatermarkFont).Width;
+				width = lineWidth>width ? lineWidth : width;
 				height += WatermarkFont.GetHeight();
 			}
-			return (new SizeF(h, height));
+			return (new SizeF(width, height));
 		}
 		/// <summary>
 		/// 依設定的PositionStyle來計算文字的位置
@@ -722,43 +722,43 @@ namespace IXVONO.CoolWatermark
 					// The gradient spans the measured text box starting at the drawing point.
 					// TileFlipXY mirrors it beyond that box, so strokes outside the box repeat the
 					// ramp instead of clamping.
-					RectangleF RectTemp = new RectangleF(ptf,StringSize);
-					LinearGradientBrush mybrush = new LinearGradientBrush(RectTemp,
+					RectangleF leftRect = new RectangleF(ptf,StringSize);
+					LinearGradientBrush leftBrush = new LinearGradientBrush(leftRect,
 						Colors[0],
 						Colors[1],
 						System.Drawing.Drawing2D.LinearGradientMode.Horizontal);
-					mybrush.WrapMode = System.Drawing.Drawing2D.WrapMode.TileFlipXY;
-					this.Brush = mybrush;
+					leftBrush.WrapMode = System.Drawing.Drawing2D.WrapMode.TileFlipXY;
+					this.Brush = leftBrush;
 					break;
 				
 				case BrushStyle.LinearGradientRight://由右到左的線性顏色
 					checkColors(2);
 					StringSize = GetTextSize(text);
-					RectangleF RectTemp1 = new RectangleF(ptf,StringSize);
-					LinearGradientBrush mybrush1 = new LinearGradientBrush(RectTemp1, Colors[1], Colors[0],
+					RectangleF rightRect = new RectangleF(ptf,StringSize);
+					LinearGradientBrush rightBrush = new LinearGradientBrush(rightRect, Colors[1], Colors[0],
 						System.Drawing.Drawing2D.LinearGradientMode.Horizontal);
-					mybrush1.WrapMode = System.Drawing.Drawing2D.WrapMode.TileFlipXY;
-					this.Brush = mybrush1;
+					rightBrush.WrapMode = System.Drawing.Drawing2D.WrapMode.TileFlipXY;
+					this.Brush = rightBrush;
 					break;
 				
 				case BrushStyle.LinearGradientDown://由上到下的線性顏色
 					checkColors(2);
 					StringSize = GetTextSize(text);
-					RectangleF RectTemp2 = new RectangleF(ptf,StringSize);
-					LinearGradientBrush mybrush2 = new LinearGradientBrush(RectTemp2, Colors[0], Colors[1],
+					RectangleF downRect = new RectangleF(ptf,StringSize);
+					LinearGradientBrush downBrush = new LinearGradientBrush(downRect, Colors[0], Colors[1],
 						System.Drawing.Drawing2D.LinearGradientMode.Vertical);
-					mybrush2.WrapMode = System.Drawing.Drawing2D.WrapMode.TileFlipXY;
-					this.Brush = mybrush2;
+					downBrush.WrapMode = System.Drawing.Drawing2D.WrapMode.TileFlipXY;
+					this.Brush = downBrush;
 					break;
 				
 				case BrushStyle.LinearGradientUp://由下到上的線性顏色
 					checkColors(2);
 					StringSize = GetTextSize(text);
-					RectangleF RectTemp3 = new RectangleF(ptf,StringSize);
-					LinearGradientBrush mybrush3 = new LinearGradientBrush(RectTemp3, Colors[1], Colors[0],
+					RectangleF upRect = new RectangleF(ptf,StringSize);
+					LinearGradientBrush upBrush = new LinearGradientBrush(upRect, Colors[1], Colors[0],
 						System.Drawing.Drawing2D.LinearGradientMode.Vertical);
-					mybrush3.WrapMode = System.Drawing.Drawing2D.WrapMode.TileFlipXY;
-					this.Brush = mybrush3;
+					upBrush.WrapMode = System.Drawing.Drawing2D.WrapMode.TileFlipXY;
+					this.Brush = upBrush;
 					break;
 				
 				case BrushStyle.RandomColors://隨機選定筆刷顏色
@@ -766,21 +766,21 @@ namespace IXVONO.CoolWatermark
 					GraphicsPath gxpath = new GraphicsPath();
 					gxpath.AddString(text,FontFamily,(Int32)FontStyle, FontSize,ptf,StringFormat);
 					PathGradientBrush pgb = new PathGradientBrush(gxpath);
-					Int32 iPoint = gxpath.PathPoints.Length;
-					Color[] colors = new Color[iPoint];
+					Int32 pointCount = gxpath.PathPoints.Length;
+					Color[] colors = new Color[pointCount];
 					Random r = new Random();
 					// Surround colours are mirrored, so the first and last path points share a
 					// colour and the fill closes without a seam. With an odd point count, the
 					// middle entry stays the default Color value.
-					for (Int32 i=0; i<iPoint/2; i++)
+					for (Int32 i=0; i<pointCount/2; i++)
 					{
-						colors[i] = colors[iPoint-i-1] = Color.FromArgb(r.Next(255), r.Next(255), r.Next(255));
+						colors[i] = colors[pointCount-i-1] = Color.FromArgb(r.Next(255), r.Next(255), r.Next(255));
 					}
 					pgb.SurroundColors = colors;
 					pgb.CenterPoint = new System.Drawing.PointF(ptf.X+gxpath.GetBounds().Width/2.0f, ptf.Y+gxpath.GetBounds().Height/2.0f);
 					// The centre colour is picked from the surround colours. With an odd point
 					// count it can be that unset middle entry.
-					pgb.CenterColor = colors[r.Next(iPoint)];
+					pgb.CenterColor = colors[r.Next(pointCount)];
 					pgb.WrapMode = WrapMode.Tile;
 					this.Brush = pgb;
 					break;
@@ -1134,20 +1134,20 @@ namespace IXVONO.CoolWatermark
 					// canvas size. It is then stretched back over the whole canvas, and the
 					// upscaling smooths it into a soft halo. For a 1200x900 canvas the small
 					// bitmap is 240x180.
-					Bitmap rndBit = new Bitmap(oPhoto.Width/5,oPhoto.Height/5);//向內縮小比例
-					Graphics rndGx = Graphics.FromImage(rndBit);
-					rndBit.SetResolution(oldImage.HorizontalResolution, oldImage.VerticalResolution);
-					rndGx.Clear(Color.Transparent);
-					rndGx.Transform = new Matrix(0.2f, 0, 0, 0.2f, -0.2f, -0.2f);
-					rndGx.SmoothingMode = SmoothingMode;
-					rndGx.TextContrast = TextContrast;
-					rndGx.TextRenderingHint = TextRenderingHint;
-					rndGx.InterpolationMode = InterpolationMode;
+					Bitmap haloBitmap = new Bitmap(oPhoto.Width/5,oPhoto.Height/5);//向內縮小比例
+					Graphics haloGx = Graphics.FromImage(haloBitmap);
+					haloBitmap.SetResolution(oldImage.HorizontalResolution, oldImage.VerticalResolution);
+					haloGx.Clear(Color.Transparent);
+					haloGx.Transform = new Matrix(0.2f, 0, 0, 0.2f, -0.2f, -0.2f);
+					haloGx.SmoothingMode = SmoothingMode;
+					haloGx.TextContrast = TextContrast;
+					haloGx.TextRenderingHint = TextRenderingHint;
+					haloGx.InterpolationMode = InterpolationMode;
 					// A pen Distance wide traces the outline to widen the glow, and then the same
 					// text is filled in the same colour.
-					WriteNormal(text, ptf, new Pen(this.Colors[1],this.Effect.Distance), ref rndGx, ref path);
+					WriteNormal(text, ptf, new Pen(this.Colors[1],this.Effect.Distance), ref haloGx, ref path);
 					path.Reset();
-					WriteNormal(text, ptf, new SolidBrush(Colors[1]), ref rndGx, ref path);
+					WriteNormal(text, ptf, new SolidBrush(Colors[1]), ref haloGx, ref path);
 					path.Reset();
 					// The main canvas is shifted up and left by Distance for the shadow, the
 					// stretched glow and the main text.
@@ -1161,11 +1161,11 @@ namespace IXVONO.CoolWatermark
 					}
 					
 					//光暈效果畫在中間區域
-					gx.DrawImage(rndBit, new Rectangle(0, 0, oPhoto.Width, oPhoto.Height),
+					gx.DrawImage(haloBitmap, new Rectangle(0, 0, oPhoto.Width, oPhoto.Height),
 						0,
 						0,
-						rndBit.Width,
-						rndBit.Height,
+						haloBitmap.Width,
+						haloBitmap.Height,
 						GraphicsUnit.Pixel);
 					WriteNormal(text, ptf, new SolidBrush(this.Colors[0]), ref gx, ref path);
 
@@ -1176,8 +1176,8 @@ namespace IXVONO.CoolWatermark
 															 path.GetBounds().Y-Effect.Distance*2,
 															 path.GetBounds().Width+Effect.Distance*2+Shadow.OffsetX,
 															 path.GetBounds().Height+2*Effect.Distance+Shadow.OffsetY));
-					rndGx.Dispose();
-					rndBit.Dispose();
+					haloGx.Dispose();
+					haloBitmap.Dispose();
 					this.Border = oldBorder;
 					break;
 				case EffectStyle.SolidHalo: //模擬實心光暈效果
@@ -1200,22 +1200,22 @@ namespace IXVONO.CoolWatermark
 					// The text's top edge is placed at the photo's vertical centre.
 					ptf = new PointF(ptf.X, Height/2); //水平方向置於圖片中央
 					path.AddString(text,FontFamily,(Int32)FontStyle, FontSize, ptf,StringFormat);
-					RectangleF rectTitleSahdow1 = path.GetBounds();
-					float left = rectTitleSahdow1.Left;
-					float buttom = rectTitleSahdow1.Bottom;
+					RectangleF uprightRect = path.GetBounds();
+					float left = uprightRect.Left;
+					float bottom = uprightRect.Bottom;
 					// This shear matrix offsets each point by -Distance*y along x and scales y by
 					// Distance, laying the text over as a cast shadow. This first pass only
 					// measures how far the shear moves the bounds.
 					path.Transform(new Matrix(1, 0, -Effect.Distance, Effect.Distance, 0, 0));
-					RectangleF rectTitleSahdow2 = path.GetBounds();
-					float buttom2 = rectTitleSahdow2.Bottom;
-					float left2 = rectTitleSahdow2.Left;
+					RectangleF shearedRect = path.GetBounds();
+					float shearedBottom = shearedRect.Bottom;
+					float shearedLeft = shearedRect.Left;
 					path.Reset();
 					path.AddString(text,FontFamily,(Int32)FontStyle, FontSize, ptf,StringFormat);
 					// The second pass applies the same shear plus a translation. The translation
 					// aligns the shadow's left and bottom edges with the upright text, then nudges
 					// it 5 right and 2 down.
-					path.Transform(new Matrix(1, 0, -Effect.Distance, Effect.Distance, (left-left2)+5, buttom-buttom2+2));
+					path.Transform(new Matrix(1, 0, -Effect.Distance, Effect.Distance, (left-shearedLeft)+5, bottom-shearedBottom+2));
 					gx.FillPath(new SolidBrush(Shadow.Color), path);
 					HaloOrTitleShadowRegion = new Region(path.GetBounds());
 					path.Reset();
