@@ -46,7 +46,7 @@ namespace CoolWatermarkDemo
 		private System.Windows.Forms.MenuItem mnuBrick;
 		private System.Windows.Forms.MenuItem mnuEmboss;
 		private System.Windows.Forms.MenuItem mnuEngrave;
-		private System.Windows.Forms.MenuItem menuItem7;
+		private System.Windows.Forms.MenuItem mnuTrellis;
 		private System.Windows.Forms.ImageList imgList;
 		private System.Windows.Forms.ToolBarButton tbOpen;
 		private System.Windows.Forms.ToolBarButton tbSave;
@@ -120,7 +120,7 @@ namespace CoolWatermarkDemo
 			this.mnuBrick = new System.Windows.Forms.MenuItem();
 			this.mnuEmboss = new System.Windows.Forms.MenuItem();
 			this.mnuEngrave = new System.Windows.Forms.MenuItem();
-			this.menuItem7 = new System.Windows.Forms.MenuItem();
+			this.mnuTrellis = new System.Windows.Forms.MenuItem();
 			this.mnuTextBorder = new System.Windows.Forms.MenuItem();
 			this.menuItem10 = new System.Windows.Forms.MenuItem();
 			this.mnuWatermarkPic = new System.Windows.Forms.MenuItem();
@@ -288,7 +288,7 @@ namespace CoolWatermarkDemo
 																					  this.mnuBrick,
 																					  this.mnuEmboss,
 																					  this.mnuEngrave,
-																					  this.menuItem7,
+																					  this.mnuTrellis,
 																					  this.mnuTextBorder});
 			this.menuItem5.Text = "Other Customized";
 			// 
@@ -316,11 +316,11 @@ namespace CoolWatermarkDemo
 			this.mnuEngrave.Text = "Engrave";
 			this.mnuEngrave.Click += new System.EventHandler(this.mnuEngrave_Click);
 			// 
-			// menuItem7
+			// mnuTrellis
 			// 
-			this.menuItem7.Index = 4;
-			this.menuItem7.Text = "Trellis Pen";
-			this.menuItem7.Click += new System.EventHandler(this.menuItem7_Click);
+			this.mnuTrellis.Index = 4;
+			this.mnuTrellis.Text = "Trellis Pen";
+			this.mnuTrellis.Click += new System.EventHandler(this.mnuTrellis_Click);
 			// 
 			// mnuTextBorder
 			// 
@@ -652,7 +652,7 @@ namespace CoolWatermarkDemo
         }
         #endregion
 
-        #region mnuHelp_Click
+        #region mnuAbout_Click
         private void mnuAbout_Click(object sender, System.EventArgs e)
         {
             frmAbout f = new frmAbout();
@@ -995,8 +995,7 @@ namespace CoolWatermarkDemo
                 writer.Angle = float.Parse(frm.txtAngle.Text);
                 writer.Spacing = int.Parse(frm.txtSpacing.Text);
 
-                Image im = frm.pic.Image;
-                pic.Image = writer.WriteImage(im);
+                pic.Image = writer.WriteImage(frm.pic.Image);
                 writer.Dispose();
                 refresh();
             }
@@ -1124,7 +1123,7 @@ namespace CoolWatermarkDemo
         #endregion
 
         #region mnuTrellis_Click
-        private void menuItem7_Click(object sender, System.EventArgs e)
+        private void mnuTrellis_Click(object sender, System.EventArgs e)
         {
             frmText frm = new frmText();
             frm.lbeTitle.Text = "Write Trellis Pen";
