@@ -3,7 +3,7 @@ using System.Drawing;
 namespace IXVONO.CoolWatermark
 {
 	/// <summary>
-	/// Summry description for Border.
+	/// Summary description for Border.
 	/// </summary>
 	public struct Border
 	{

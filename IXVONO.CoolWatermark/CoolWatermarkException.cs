@@ -3,7 +3,7 @@ using System;
 namespace IXVONO.CoolWatermark
 {
 	/// <summary>
-	/// Summry description for CoolWatermakException.
+	/// Summary description for CoolWatermarkException.
 	/// </summary>
 	[Serializable()]
 	public class CoolWatermarkException:Exception

@@ -1,7 +1,7 @@
 namespace IXVONO.CoolWatermark
 {
 	/// <summary>
-	/// Summry description for Effect.
+	/// Summary description for Effect.
 	/// </summary>
 	public struct Effect
 	{

@@ -7,7 +7,7 @@ using System.Drawing.Drawing2D;
 namespace IXVONO.CoolWatermark
 {
 	/// <summary>
-	/// Summry description for Helper.
+	/// Summary description for Helper.
 	/// </summary>
 	internal sealed class Helper
 	{

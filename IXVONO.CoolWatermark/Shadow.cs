@@ -3,7 +3,7 @@ using System.Drawing;
 namespace IXVONO.CoolWatermark
 {
 	/// <summary>
-	/// Summry description for Shadow.
+	/// Summary description for Shadow.
 	/// </summary>
 	public struct Shadow
 	{

@@ -4,7 +4,7 @@ using System.Drawing.Drawing2D;
 namespace IXVONO.CoolWatermark
 {
 	/// <summary>
-	/// Summry description for Shape.
+	/// Summary description for Shape.
 	/// </summary>
 	public struct Shape
 	{
